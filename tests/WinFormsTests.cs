@@ -70,20 +70,25 @@ public class WinAppDemoFormTests : IDisposable
 
     BezierControl Curve => Find<BezierControl>("bezierControl1");
 
+    // Raises an event through the control's own protected On... method.
+    static void Raise(Control control, string method)
+    {
+        control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(control, new object[] { EventArgs.Empty });
+    }
+
     void Scroll(string name, int value)
     {
         var trackBar = Find<TrackBar>(name);
         trackBar.Value = value;
-        typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(trackBar, new object[] { EventArgs.Empty });
+        Raise(trackBar, "OnScroll");
     }
 
     void Type(string name, string text)
     {
         var textBox = Find<TextBox>(name);
         textBox.Text = text;
-        typeof(TextBox).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(textBox, new object[] { EventArgs.Empty });
+        Raise(textBox, "OnLeave");
     }
 
     void AssertShows(string x, string y, int xSlider, int ySlider)
@@ -159,13 +164,13 @@ public class WinAppDemoFormTests : IDisposable
         Assert.Equal(new Point(0, 200), Curve.Pt1);
     }
 
-    // Answers File > 保存's dialog with the given path.
-    void SaveAs(string path)
+    // Answers File > 保存's dialog with the given path and the named button.
+    void SaveAs(string path, string button = "Save")
     {
         ClickAnswering(form.Menu.MenuItems[0].MenuItems[0], dialog =>
         {
             dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            dialog.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
         });
     }
 
@@ -173,8 +178,7 @@ public class WinAppDemoFormTests : IDisposable
     public void SaveWritesVmlPathOfCurrentPointsAndCancelWritesNothing()
     {
         string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".htm");
-        ClickAnswering(form.Menu.MenuItems[0].MenuItems[0],
-            dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
+        SaveAs(path, "Cancel");
         Assert.False(File.Exists(path));
 
         SaveAs(path);
