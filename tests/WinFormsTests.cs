@@ -149,6 +149,12 @@ public class WinAppDemoFormTests : IDisposable
         Type("yTextBox", "60");
         AssertShows("75", "60", 75, 140);
         Assert.Equal(new Point(75, 60), Curve.Pt4);
+
+        // Text that is no number is put back, and the point stays.
+        Type("xTextBox", "");
+        Type("yTextBox", "abc");
+        AssertShows("75", "60", 75, 140);
+        Assert.Equal(new Point(75, 60), Curve.Pt4);
     }
 
     [Fact]

@@ -368,6 +368,7 @@ namespace WinAppDemo
 	{
 		AboutForm W = new AboutForm();
 		W.ShowDialog();
+		W.Dispose();
 	}
 
 	private void menuItemFileSave_Click(object sender, System.EventArgs e)
@@ -490,9 +491,15 @@ namespace WinAppDemo
 	{
 	    TextBox textBox = (TextBox)sender;
 	    
-	    // Text must parse as an Int32, or Convert.ToInt32 throws FormatException. Clamping to
-	    // 0..200 first keeps the later Value assignment inside the slider range; an out-of-range
-	    // Value throws ArgumentOutOfRangeException.
+	    // Text that does not parse as an Int32 (empty, not a number, too long) is put back to the
+	    // slider's value, so Convert.ToInt32 below never throws. Clamping to 0..200 first keeps
+	    // the later Value assignment inside the slider range; an out-of-range Value throws
+	    // ArgumentOutOfRangeException.
+	    int value;
+	    if(!Int32.TryParse(textBox.Text, out value)){
+		textBox.Text = xTrackBar.Value.ToString();
+	    }
+
 	    if(Convert.ToInt32(textBox.Text) > 200){
 		this.xTrackBar.Value = 200;
 		textBox.Text = "200";
@@ -519,6 +526,12 @@ namespace WinAppDemo
 	private void yTextBox_Leave(object sender, EventArgs e)
 	{
 	    TextBox textBox = (TextBox)sender;
+
+	    // As for X, text that does not parse is put back to the Y the slider holds.
+	    int value;
+	    if(!Int32.TryParse(textBox.Text, out value)){
+		textBox.Text = (200 - yTrackBar.Value).ToString();
+	    }
 
 	    if(Convert.ToInt32(textBox.Text) > 200){
 		this.yTrackBar.Value = 200;
