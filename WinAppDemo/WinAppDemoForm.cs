@@ -366,9 +366,9 @@ namespace WinAppDemo
 
 	private void menuItemAboutHelp_Click(object sender, System.EventArgs e)
 	{
-		AboutForm W = new AboutForm();
-		W.ShowDialog();
-		W.Dispose();
+		AboutForm aboutForm = new AboutForm();
+		aboutForm.ShowDialog();
+		aboutForm.Dispose();
 	}
 
 	private void menuItemFileSave_Click(object sender, System.EventArgs e)
