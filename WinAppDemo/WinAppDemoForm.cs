@@ -452,8 +452,6 @@ namespace WinAppDemo
 
 	private void xTrackBar_Scroll(object sender, System.EventArgs e)
 	{
-	    TrackBar trackBar = (TrackBar)sender;
-	    this.xTrackBar.Value = trackBar.Value;
 	    xTextBox.Text = xTrackBar.Value.ToString();
 	    
 	    // The four radio buttons share one group box and point 1 starts checked, so exactly one
@@ -471,8 +469,6 @@ namespace WinAppDemo
 
 	private void yTrackBar_Scroll(object sender, System.EventArgs e)
 	{
-	    TrackBar trackBar = (TrackBar)sender;
-	    this.yTrackBar.Value = trackBar.Value;
 	    // The slider is stored inverted, so a slider value of 170 shows and stores Y = 30.
 	    yTextBox.Text = (200 - yTrackBar.Value).ToString();
 	    
