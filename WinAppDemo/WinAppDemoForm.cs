@@ -491,8 +491,7 @@ namespace WinAppDemo
 	    // slider's value, so Convert.ToInt32 below never throws. Clamping to 0..200 first keeps
 	    // the later Value assignment inside the slider range; an out-of-range Value throws
 	    // ArgumentOutOfRangeException.
-	    int value;
-	    if(!Int32.TryParse(textBox.Text, out value)){
+	    if(!Int32.TryParse(textBox.Text, out _)){
 		textBox.Text = xTrackBar.Value.ToString();
 	    }
 
@@ -524,8 +523,7 @@ namespace WinAppDemo
 	    TextBox textBox = (TextBox)sender;
 
 	    // As for X, text that does not parse is put back to the Y the slider holds.
-	    int value;
-	    if(!Int32.TryParse(textBox.Text, out value)){
+	    if(!Int32.TryParse(textBox.Text, out _)){
 		textBox.Text = (200 - yTrackBar.Value).ToString();
 	    }
 
